@@ -96,4 +96,6 @@ namespace App.Browser
             public int Zoom;
         }
     }
+
+    public delegate void BrowserEventHandler(object sender, EventArgs e);
 }

@@ -9,14 +9,14 @@ namespace App.Caching {
         private ArrayList items;
         private int itemCount;
         private App.Rendering2.QrCodeRenderer renderer;
-        private App.Gallery.ThumbnailGallery gallery;
+        private Gallery2.ThumbnailGallery gallery;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PageCache() {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public PageCache(int pageNumber, App.Rendering2.QrCodeRenderer renderer, App.Gallery.ThumbnailGallery gallery) {
+        public PageCache(int pageNumber, App.Rendering2.QrCodeRenderer renderer, Gallery2.ThumbnailGallery gallery) {
             this.pageNumber = pageNumber;
             this.renderer = renderer;
             this.gallery = gallery;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using App.Caching;
-using App.Gallery;
+using Gallery2;
 using Imaging2;
 using Rendering3;
 
@@ -131,4 +131,8 @@ public ImageTools.TextEntry[] Hotspots;
 public byte[] Data;
 }
 }
+
+public delegate void PageChangingHandler(object sender, EventArgs e);
+
+public delegate void PageChangedHandler(object sender, EventArgs e);
 }

@@ -3,7 +3,7 @@ namespace App.Caching.Startup {
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Forms;
+    using App.Browser;
 
     [LicenseProviderAttribute(typeof(cp.LicenseKeyProvider))]
     internal static class Program {
@@ -14,7 +14,7 @@ namespace App.Caching.Startup {
             LicenseManager.Validate(typeof(Program));
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm(args));
+            Application.Run(new BrowserForm());
         }
     }
 }

@@ -52,6 +52,10 @@ namespace CustomControls
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DrawTabPage(Graphics g, TabPage p, int TabIndex)
         {
+            Rectangle rect = this.GetTabRect(TabIndex);
+            using (Pen pen = new Pen(this.BorderColor))
+                g.DrawRectangle(pen, rect);
+            TextRenderer.DrawText(g, p.Text, this.Font, rect, this.ForeColor);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

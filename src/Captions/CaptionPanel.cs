@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Captions
+{
+    public class CaptionPanel : Button
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Controls
+{
+    public class ImageButton : Button
+    {
+    }
+}

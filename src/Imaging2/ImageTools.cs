@@ -1,0 +1,12 @@
+using System;
+
+namespace Imaging2
+{
+    public class ImageTools
+    {
+        [Serializable]
+        public struct TextEntry
+        {
+        }
+    }
+}

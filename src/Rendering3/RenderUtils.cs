@@ -1,0 +1,13 @@
+namespace Rendering3
+{
+    public class RenderUtils
+    {
+        public enum Unit
+        {
+            Pixel,
+            Point,
+            Inch,
+            Millimeter,
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ch
+{
+    public class NumericField : NumericUpDown
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cl
+{
+    public class ColorDocument
+    {
+    }
+}

@@ -1,0 +1,115 @@
+using Captions;
+using Controls;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace App.Browser
+{
+    partial class BrowserForm
+    {
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanel1 = new TableLayoutPanel();
+            this.panel1 = new Panel();
+            this.imageButton1 = new ImageButton();
+            this.imageButton2 = new ImageButton();
+            this.imageButton3 = new ImageButton();
+            this.captionPanel1 = new CaptionPanel();
+            this.label1 = new Label();
+            this.map_panel_tb = new TextBox();
+            this.checkBox1 = new CheckBox();
+            this.numericField1 = new ch.NumericField();
+            this.button1 = new Button();
+            this.webBrowser1 = new WebBrowser();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.numericField1).BeginInit();
+            base.SuspendLayout();
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.webBrowser1, 0, 1);
+            this.tableLayoutPanel1.Dock = DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 35F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new Size(984, 561);
+            this.tableLayoutPanel1.TabIndex = 0;
+            this.panel1.Controls.Add(this.imageButton1);
+            this.panel1.Controls.Add(this.imageButton2);
+            this.panel1.Controls.Add(this.imageButton3);
+            this.panel1.Controls.Add(this.captionPanel1);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.map_panel_tb);
+            this.panel1.Controls.Add(this.checkBox1);
+            this.panel1.Controls.Add(this.numericField1);
+            this.panel1.Controls.Add(this.button1);
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Location = new Point(3, 3);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new Size(978, 29);
+            this.panel1.TabIndex = 0;
+            this.imageButton1.Location = new Point(3, 3);
+            this.imageButton1.Name = "imageButton1";
+            this.imageButton1.Size = new Size(75, 23);
+            this.imageButton1.TabIndex = 0;
+            this.imageButton1.Text = "imageButton1";
+            this.imageButton2.Location = new Point(84, 3);
+            this.imageButton2.Name = "imageButton2";
+            this.imageButton2.Size = new Size(75, 23);
+            this.imageButton2.TabIndex = 1;
+            this.imageButton2.Text = "imageButton2";
+            this.imageButton3.Location = new Point(165, 3);
+            this.imageButton3.Name = "imageButton3";
+            this.imageButton3.Size = new Size(75, 23);
+            this.imageButton3.TabIndex = 2;
+            this.imageButton3.Text = "imageButton3";
+            this.captionPanel1.Location = new Point(246, 3);
+            this.captionPanel1.Name = "captionPanel1";
+            this.captionPanel1.Size = new Size(75, 23);
+            this.captionPanel1.TabIndex = 3;
+            this.captionPanel1.Text = "captionPanel1";
+            this.label1.Location = new Point(327, 3);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(75, 23);
+            this.label1.TabIndex = 4;
+            this.label1.Text = "label1";
+            this.map_panel_tb.Location = new Point(408, 3);
+            this.map_panel_tb.Name = "map_panel_tb";
+            this.map_panel_tb.Size = new Size(200, 20);
+            this.map_panel_tb.TabIndex = 5;
+            this.checkBox1.Location = new Point(614, 3);
+            this.checkBox1.Name = "checkBox1";
+            this.checkBox1.Size = new Size(80, 23);
+            this.checkBox1.TabIndex = 6;
+            this.checkBox1.Text = "checkBox1";
+            this.numericField1.Location = new Point(700, 3);
+            this.numericField1.Name = "numericField1";
+            this.numericField1.Size = new Size(60, 20);
+            this.numericField1.TabIndex = 7;
+            this.button1.Location = new Point(766, 3);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(75, 23);
+            this.button1.TabIndex = 8;
+            this.button1.Text = "button1";
+            this.webBrowser1.Dock = DockStyle.Fill;
+            this.webBrowser1.Location = new Point(3, 38);
+            this.webBrowser1.Name = "webBrowser1";
+            this.webBrowser1.Size = new Size(978, 520);
+            this.webBrowser1.TabIndex = 1;
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(984, 561);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Name = "BrowserForm";
+            this.Text = "BrowserForm";
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.numericField1).EndInit();
+            base.ResumeLayout(false);
+        }
+    }
+}
