@@ -78,7 +78,7 @@ namespace Gallery
                 Width = anImg.Width,
                 Height = anImg.Height,
                 Image = anImg,
-                Name = "IMG" + (ImgList.Count > 0 ? (((ThumbnailEntry)ImgList[ImgList.Count - 1]).Picture.Name + "1") : "1"),
+                Name = "IMG" + (ImgList.Count + 1),
                 Tag = tag,
                 Cursor = Cursors.Hand,
             };

@@ -67,6 +67,7 @@ namespace Program.Tests
             gallery.AddImage("second", new Bitmap(20, 10));
             Assert.Equal(2, panel.Controls.Count);
             Assert.Same(image, ((PictureBox)panel.Controls[0]).Image);
+            Assert.Equal("IMG2", panel.Controls[1].Name);
 
             object raised = null;
             gallery.SelectionChanged += (sender, e) => raised = sender;
