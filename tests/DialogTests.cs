@@ -24,8 +24,8 @@ namespace Program.Tests
             Assert.Equal("Không alpha", form.FitHeightRadio.Text);
 
             Reflect.Call(form.Controls["btn_menu_backgroun"], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            Assert.Equal(Cursor.Position.X - 40, DefaultValues.fieldimpl38);
-            Assert.Equal(Cursor.Position.Y - 30, DefaultValues.fieldimpl39);
+            Assert.Equal(Cursor.Position.X - 40, DefaultValues.DragOffsetX);
+            Assert.Equal(Cursor.Position.Y - 30, DefaultValues.DragOffsetY);
 
             ((Button)form.Controls["btn_menu_save"]).PerformClick();
             Assert.True(form.IsDisposed);

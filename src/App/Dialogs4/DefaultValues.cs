@@ -2,8 +2,8 @@ namespace App.Dialogs4
 {
 	public static class DefaultValues
 	{
-		public static int fieldimpl38;
+		public static int DragOffsetX;
 
-		public static int fieldimpl39;
+		public static int DragOffsetY;
 	}
 }

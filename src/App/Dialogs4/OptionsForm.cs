@@ -102,7 +102,7 @@ namespace App.Dialogs4
 			alphaLabel.Name = "lbl_menu_change2";
 			alphaLabel.Size = new Size(67, 17);
 			alphaLabel.TabIndex = 21;
-			alphaLabel.Text = jy.dhu().sysinidll(12).ToUpper();
+			alphaLabel.Text = TextTable.GetInstance().GetText(12).ToUpper();
 			alphaLabel.TextAlign = ContentAlignment.MiddleRight;
 			FitWidthRadio.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			FitWidthRadio.AutoSize = true;
@@ -112,7 +112,7 @@ namespace App.Dialogs4
 			FitWidthRadio.Size = new Size(73, 21);
 			FitWidthRadio.TabIndex = 19;
 			FitWidthRadio.TabStop = true;
-			FitWidthRadio.Text = jy.dhu().sysinidll(13);
+			FitWidthRadio.Text = TextTable.GetInstance().GetText(13);
 			FitWidthRadio.UseVisualStyleBackColor = true;
 			FitHeightRadio.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			FitHeightRadio.AutoSize = true;
@@ -122,7 +122,7 @@ namespace App.Dialogs4
 			FitHeightRadio.Size = new Size(99, 21);
 			FitHeightRadio.TabIndex = 20;
 			FitHeightRadio.TabStop = true;
-			FitHeightRadio.Text = jy.dhu().sysinidll(14);
+			FitHeightRadio.Text = TextTable.GetInstance().GetText(14);
 			FitHeightRadio.UseVisualStyleBackColor = true;
 			ValueUpDown.BackColor = Color.White;
 			ValueUpDown.Location = new Point(175, 106);
@@ -147,7 +147,7 @@ namespace App.Dialogs4
 			Controls.Add(closeButton);
 			Controls.Add(saveButton);
 			Controls.Add(backgroundPanel);
-			serverComboBox.DataSource = jy.tem;
+			serverComboBox.DataSource = TextTable.Servers;
 			serverComboBox.DisplayMember = "Key";
 			serverComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			FormBorderStyle = FormBorderStyle.None;
@@ -178,8 +178,8 @@ namespace App.Dialogs4
 
 		private void BackgroundPanel_MouseDown(object sender, EventArgs e)
 		{
-			DefaultValues.fieldimpl38 = Cursor.Position.X - Location.X;
-			DefaultValues.fieldimpl39 = Cursor.Position.Y - Location.Y;
+			DefaultValues.DragOffsetX = Cursor.Position.X - Location.X;
+			DefaultValues.DragOffsetY = Cursor.Position.Y - Location.Y;
 		}
 
 		private void ExitApplication()

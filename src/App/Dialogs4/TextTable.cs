@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 namespace App.Dialogs4
 {
-	public class jy
+	public class TextTable
 	{
-		private static jy instance = new jy();
+		private static TextTable instance = new TextTable();
 
 		private static Dictionary<int, string> texts = new Dictionary<int, string>
 		{
@@ -13,19 +13,19 @@ namespace App.Dialogs4
 			{ 14, "Không alpha" }
 		};
 
-		public static List<KeyValuePair<string, int>> tem = new List<KeyValuePair<string, int>>
+		public static List<KeyValuePair<string, int>> Servers = new List<KeyValuePair<string, int>>
 		{
 			new KeyValuePair<string, int>("TP.HCM", 0),
 			new KeyValuePair<string, int>("Hà Nội", 1),
 			new KeyValuePair<string, int>("Đà Nẵng", 2)
 		};
 
-		public static jy dhu()
+		public static TextTable GetInstance()
 		{
 			return instance;
 		}
 
-		public string sysinidll(int id)
+		public string GetText(int id)
 		{
 			return texts[id];
 		}
