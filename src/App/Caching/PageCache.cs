@@ -20,7 +20,7 @@ namespace App.Caching {
             this.pageNumber = pageNumber;
             this.renderer = renderer;
             this.gallery = gallery;
-            this.items = this.renderer.gzp(pageNumber, gallery);
+            this.items = this.renderer.GetPage(pageNumber, gallery);
             this.itemCount = this.items.Count;
         }
 

@@ -8,7 +8,7 @@ namespace App.Rendering2
 {
 	public class QrCodeRenderer
 	{
-		public ArrayList gzp(int pageNumber, ThumbnailGallery gallery)
+		public ArrayList GetPage(int pageNumber, ThumbnailGallery gallery)
 		{
 			Size area = gallery.ThumbnailPanel.ClientSize;
 			Size thumbnail = gallery.ThumbnailSize;
