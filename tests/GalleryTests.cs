@@ -14,7 +14,7 @@ namespace Program.Tests
             var gallery = new Gallery2.ThumbnailGallery { Size = new Size(125, 75), ThumbnailSize = new Size(50, 50) };
             for (int i = 0; i < count; i++)
             {
-                gallery.RefreshLayout();
+                gallery.AddThumbnailBox();
                 gallery.AddThumbnail("page" + i, new Bitmap(50, 50));
             }
             return gallery;
@@ -53,7 +53,7 @@ namespace Program.Tests
             Assert.Single(selected);
 
             Reflect.Call(picture, "OnMouseClick", click);
-            gallery.ClearThumbnails();
+            gallery.ClearHighlight();
             Assert.Equal(gallery.ThumbnailPanel.BackColor, picture.BackColor);
         }
 

@@ -23,7 +23,7 @@ namespace Gallery2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void ClearThumbnails()
+        public void ClearHighlight()
         {
             foreach (ThumbnailGallery.GalleryItem button in this.buttons)
             {
@@ -32,7 +32,7 @@ namespace Gallery2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void RefreshLayout()
+        public void AddThumbnailBox()
         {
             PictureBox pictureBox = new PictureBox();
             ((System.ComponentModel.ISupportInitialize)pictureBox).BeginInit();
@@ -44,12 +44,12 @@ namespace Gallery2
                 pictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
                 pictureBox.SendToBack();
                 pictureBox.MouseClick += new MouseEventHandler(this.PictureBoxButton_MouseClick);
-                ThumbnailGallery.GalleryItem buttonIconText;
-                buttonIconText.Picture = pictureBox;
-                buttonIconText.Data = (object)null;
-                buttonIconText.Thumbnail = (Image)null;
+                ThumbnailGallery.GalleryItem button;
+                button.Picture = pictureBox;
+                button.Data = (object)null;
+                button.Thumbnail = (Image)null;
                 this.ThumbnailPanel.Controls.Add((Control)pictureBox);
-                this.buttons.Add((object)buttonIconText);
+                this.buttons.Add((object)button);
             }
             finally
             {
@@ -58,13 +58,13 @@ namespace Gallery2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void AddThumbnail(object capt, Image img)
+        public void AddThumbnail(object data, Image img)
         {
-            ThumbnailGallery.GalleryItem buttonIconText = (ThumbnailGallery.GalleryItem)this.buttons[this.buttons.Count - 1];
-            buttonIconText.Data = capt;
-            buttonIconText.Thumbnail = img;
-            buttonIconText.Picture.Image = img;
-            this.buttons[this.buttons.Count - 1] = (object)buttonIconText;
+            ThumbnailGallery.GalleryItem button = (ThumbnailGallery.GalleryItem)this.buttons[this.buttons.Count - 1];
+            button.Data = data;
+            button.Thumbnail = img;
+            button.Picture.Image = img;
+            this.buttons[this.buttons.Count - 1] = (object)button;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
