@@ -50,9 +50,9 @@ namespace CustomControls
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawTabPage(Graphics g, TabPage p, int TabIndex)
+        private void DrawTabPage(Graphics g, TabPage p, int index)
         {
-            Rectangle rect = this.GetTabRect(TabIndex);
+            Rectangle rect = this.GetTabRect(index);
             using (Pen pen = new Pen(this.BorderColor))
                 g.DrawRectangle(pen, rect);
             TextRenderer.DrawText(g, p.Text, this.Font, rect, this.ForeColor);
