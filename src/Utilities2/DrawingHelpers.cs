@@ -33,7 +33,7 @@ namespace Utilities2
 
         private static GraphicsPath[] StringToGraphicsPath(string svgText, RectangleF bounds)
         {
-            RemoveEnsConSpace(ref svgText);
+            RemoveSpaceAfterCommands(ref svgText);
             var pathMatches = Regex.Matches(svgText, @"<path\s[^>]*?\bd\s*=\s*([""'])(.*?)\1");
             var paths = new GraphicsPath[pathMatches.Count];
             for (int n = 0; n < paths.Length; n++)
@@ -121,14 +121,14 @@ namespace Utilities2
 
         /// <summary> 去掉字符串两端多余空格 </summary>
         /// <param name="svgText"> Svg字符 </param>
-        private static void RemoveEnsConSpace(ref string svgText)
+        private static void RemoveSpaceAfterCommands(ref string svgText)
         {
             var pathTypeArr = new[] { "A", "P", "L", "Z", "H", "M" };
-            string repalceNeverInAfter;
+            string commandAndSpace;
             foreach (var item in pathTypeArr)
             {
-                repalceNeverInAfter = item + " ";
-                svgText = svgText.Replace(repalceNeverInAfter, item);
+                commandAndSpace = item + " ";
+                svgText = svgText.Replace(commandAndSpace, item);
             }
             svgText = svgText.Trim();
         }
